@@ -33,7 +33,6 @@ public class PassengerEndPositionFinal : MonoBehaviour {
     {
         if (other.GetComponentInChildren<Collider>().tag.Equals("Player"))
         {
-            gameObject.SetActive(false);
             // The rigidbody sits two levels above the entering collider; making it kinematic
             // freezes the vehicle.
             other.transform.parent.parent.gameObject.GetComponent<Rigidbody>().isKinematic = true;
@@ -54,6 +53,7 @@ public class PassengerEndPositionFinal : MonoBehaviour {
     void showGameComplete()
     {
         isGamecomplete = false;
+        gameObject.SetActive(false);
         FindObjectOfType<GameplayScript>().ShowGameComplete();
 
     }

@@ -30,8 +30,10 @@ public class LevelTests
         Build();
         Enter("PassengerEnd", "Player");
         Assert.Equal((true, null), (Find("Car").GetComponent<Rigidbody>().isKinematic, Find("GameButtons")));
-        Play(4.1f);
-        Assert.NotNull(Find("GameComplete"));
+        Play(2);
+        Assert.Equal(160f, Find("CoM").transform.eulerAngles.y, 1.6f);
+        Play(2.1f);
+        Assert.Equal((true, null), (Find("GameComplete") != null, Find("PassengerEnd")));
     }
 
     [Fact]
